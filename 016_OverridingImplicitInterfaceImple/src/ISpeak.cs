@@ -1,0 +1,7 @@
+namespace OverridingImplicitInterfaceImplementations
+{
+    public interface ISpeak
+    {
+        void Speak();
+    }
+}

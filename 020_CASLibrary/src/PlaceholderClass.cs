@@ -1,0 +1,6 @@
+namespace CASLibrary
+{
+    public class PlaceholderClass
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Security.Permissions;
+
+namespace CASLibrary
+{
+    public class PublisherProtected
+    {
+        public string GetMessage()
+        {
+            return "This message is from a protected method.";
+        }
+    }
+}

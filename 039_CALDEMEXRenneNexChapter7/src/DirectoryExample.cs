@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+
+namespace CALDEMEX.RenneNex.Chapter7
+{
+    class DirectoryExample
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            string StartDirecotry = @"c:\InitialDirectory";
+            string NewDirectory = @"c:\DirectoryMovedHere";
+
+            if (Directory.Exists(StartDirecotry))
+            {
+                Directory.Delete(StartDirecotry, true);
+            }
+
+            Directory.CreateDirectory(StartDirecotry);
+
+            if (Directory.Exists(NewDirectory))
+            {
+                Directory.Delete(NewDirectory, true);
+            }
+
+            Directory.Move(StartDirecotry, NewDirectory);
+            for (int I = 0; I < 10; I++)
+            {
+                string FileName = NewDirectory + "\\Test" + I.ToString();
+                File.Create(FileName);
+            }
+
+            string[] files = Directory.GetFiles(NewDirectory, "*.*");
+            for (int i = 0; i < files.Length; i++)
+            {
+                Console.WriteLine("File: {0} exists in Directory: {1}", files[i], NewDirectory);
+            }
+
+            Console.ReadLine();
+        }
+    }
+}

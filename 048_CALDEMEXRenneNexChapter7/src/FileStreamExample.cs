@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+using System.Text;
+namespace CALDEMEX.RenneNex.Chapter7 {
+  class FileStreamExample {
+    public static void OutputFile(string filePath) {
+      FileInfo input = new FileInfo(filePath);
+      if (input.Exists) {
+        using(FileStream readPut = input.OpenRead()){
+          Byte[] read = new Byte[input.Length];
+          UTF8Encoding utf8 = new UTF8Encoding(true);
+          while(readPut.Read(read,0,read.Length)>0)
+            Console.WriteLine(utf8.GetString(read));
+        }
+      }
+    }
+    [STAThread]
+    static void Main(string[] args) {
+      if (args.Length<1)
+        Console.WriteLine("usage FileStreamExample {filename}");
+      else
+        OutputFile(args[0]);
+    }
+  }
+}

@@ -1,0 +1,9 @@
+namespace Events
+{
+	internal interface ISomeInterface
+	{
+		event SomeDelegate SomeEvent;
+		void PerformSomeEvent();
+		void SomeEventHandler(string sender);
+	}
+}

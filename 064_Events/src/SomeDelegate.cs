@@ -1,0 +1,4 @@
+namespace Events
+{
+	internal delegate void SomeDelegate(string sender);
+}
