@@ -75,7 +75,7 @@ namespace CALDEMEX.RenneNex.Chapter47
 		}
 		protected Student GetLeastSmartest()
 		{
-			double leastSmartestGrade = 0;
+			double leastSmartestGrade = double.MaxValue;
 			Student leastSmartestStudent = null;
 			for( int i = 0; i < m_list.Count; i++ )
 			{
