@@ -1,0 +1,7 @@
+namespace CALDEMEX.LorveNix.Plugins.API
+{
+    public interface IPlugin
+    {
+        string PluginName { get; }
+    }
+}
