@@ -14,6 +14,17 @@ namespace Tests
 
         public static string Run(string part, string stdin = "", params string[] args)
         {
+            using (var process = Start(part, args))
+            {
+                process.StandardInput.Write(stdin);
+                process.StandardInput.Close();
+                return Finish(process);
+            }
+        }
+
+        // Starts a part and leaves its stdin open; Finish collects what it printed.
+        public static Process Start(string part, params string[] args)
+        {
             var info = new ProcessStartInfo("bash")
             {
                 Arguments = Quote(Path.Combine(Root, "run")) + " " + part + " " + string.Join(" ", args.Select(Quote)),
@@ -22,19 +33,21 @@ namespace Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
-            using (var process = Process.Start(info))
+            var process = Process.Start(info);
+            process.StandardInput.AutoFlush = true;
+            return process;
+        }
+
+        public static string Finish(Process process)
+        {
+            var error = process.StandardError.ReadToEndAsync();
+            var output = process.StandardOutput.ReadToEndAsync();
+            if (!process.WaitForExit(120000))
             {
-                var error = process.StandardError.ReadToEndAsync();
-                process.StandardInput.Write(stdin);
-                process.StandardInput.Close();
-                string output = process.StandardOutput.ReadToEnd();
-                if (!process.WaitForExit(120000))
-                {
-                    process.Kill();
-                    throw new TimeoutException(part + " did not end: " + output);
-                }
-                return output + error.Result;
+                process.Kill();
+                throw new TimeoutException("the part did not end: " + output.Result);
             }
+            return output.Result + error.Result;
         }
 
         // The output folder of a part, where it runs (its c: folder lies below it).
