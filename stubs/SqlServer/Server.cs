@@ -49,12 +49,21 @@ namespace SqlServer
 					while ((m = Read(out type)) != null)
 					{
 						var w = new BinaryWriter(new MemoryStream());
-						if (type == 0x12) PreLogin(w);
-						else if (type == 0x10) Login(w);
-						else if (type == 0x01) Execute(w, Encoding.Unicode.GetString(m, Headers(m), m.Length - Headers(m)), new List<SqliteParameter>(), false);
-						else if (type == 0x03) Rpc(w, m);
-						else if (type == 0x06) Done(w, 0xFD, 0x20, 0);
-						else { Error(w, 50000, "Request type " + type + " is not supported"); Done(w, 0xFD, 0x02, 0); }
+						try
+						{
+							if (type == 0x12) PreLogin(w);
+							else if (type == 0x10) Login(w);
+							else if (type == 0x01) Execute(w, Encoding.Unicode.GetString(m, Headers(m), m.Length - Headers(m)), new List<SqliteParameter>(), false);
+							else if (type == 0x03) Rpc(w, m);
+							else if (type == 0x06) Done(w, 0xFD, 0x20, 0);
+							else throw new NotSupportedException("Request type " + type + " is not supported");
+						}
+						catch (Exception e) when (!(e is IOException))
+						{
+							w = new BinaryWriter(new MemoryStream());
+							Error(w, 50000, e.Message);
+							Done(w, 0xFD, 0x02, 0);
+						}
 						Send(((MemoryStream)w.BaseStream).ToArray());
 					}
 				}
