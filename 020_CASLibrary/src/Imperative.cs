@@ -7,7 +7,7 @@ namespace CASLibrary
         public void CreateFile()
         {
             FileIOPermission writePermission =
-                new FileIOPermission(FileIOPermissionAccess.Write, @"C:\SEC\myfile.txt");
+                new FileIOPermission(FileIOPermissionAccess.Write, System.IO.Path.GetFullPath(@"C:\SEC\myfile.txt"));
             
             System.Diagnostics.Debug.WriteLine("About to demand Write Permissions on myfile.txt");
             writePermission.Demand();

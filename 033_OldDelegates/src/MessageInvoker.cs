@@ -12,6 +12,7 @@ namespace OldDelegates
     }
     private void HandleMessage(string message)
     {
+      System.Console.WriteLine(message);
     }
     private delegate void HandleMessageDelegate(string message);
   }
