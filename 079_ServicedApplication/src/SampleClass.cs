@@ -8,6 +8,7 @@ namespace ServicedApplication
 	/// <summary>
 	/// Summary description for SampleClass.
 	/// </summary>
+	[ConstructionEnabled(Default = "Server=localhost; Initial Catalog=Northwind; User ID=sa; Password=password;")]
 	public class SampleClass : ServicedComponent
 	{
 		private string connectionString = "";

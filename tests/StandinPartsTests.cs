@@ -1,0 +1,90 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    // The parts on the COM+, WMI, winmm and Jet OLE DB stand-ins.
+    public class StandinPartsTests
+    {
+        [Fact]
+        public void P085_SharedPropertyRolesAndEventToSubscriberBox()
+        {
+            using (var process = Part.Start("085"))
+            {
+                string box = "", window = "";
+                for (int i = 0; i < 150 && window == "" && !process.HasExited; i++, Thread.Sleep(200))
+                    window = Xdotool("search --name '^Event Subscriber$'").Trim();
+                if (window != "")
+                {
+                    Thread.Sleep(500);
+                    Xdotool("key --window " + window + " ctrl+c");
+                    box = Clipboard.GetText();
+                    Xdotool("key --window " + window + " Return");
+                }
+                string output = Part.Finish(process);
+                Assert.Contains("Value obtained from SPMGetter: Hello World", output);
+                Assert.Contains("Administrative result: Task Failed", output);
+                Assert.Contains("Standard result: Task Completed by " + Environment.UserDomainName + "\\" + Environment.UserName, output);
+                Assert.Contains("Hello to all client events!", box);
+            }
+        }
+
+        [Fact]
+        public void P079_TransactionsRunTheirSqlOnTheServer()
+        {
+            var component = new ServicedApplication.SampleClass();
+            component.ManualTransaction("data");
+            var error = Assert.Throws<SqlException>(() => component.AutoTransaction("data"));
+            Assert.Contains("syntax error", error.Message);
+        }
+
+        [Fact]
+        public void P092_PublishesInstanceThenFiresEventOnEnter()
+        {
+            string output = Part.Run("092", "\n\n");
+            int instance = output.IndexOf("WMI instance published: WMIDemoProvider StringVariable=This is a demonstration of a string variable");
+            int prompt = output.IndexOf("Press the Return Button to Fire an Event!");
+            int fired = output.IndexOf("WMI event fired: WMIDemo_SampleEvent booleanVariable=True integerVariable=7");
+            Assert.True(instance >= 0 && prompt > instance && fired > prompt, output);
+        }
+
+        [Fact]
+        public void P031_StartupSoundReachesWinmm()
+        {
+            string media = Path.Combine(Part.Folder("031"), "c:", "windows", "media");
+            Directory.CreateDirectory(media);
+            using (var w = new BinaryWriter(File.Create(Path.Combine(media, "Windows XP Startup.wav"))))
+            {
+                w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + 800); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                w.Write(Encoding.ASCII.GetBytes("data")); w.Write(800); w.Write(new byte[800]);
+            }
+            string output = Part.Run("031");
+            Directory.Delete(Path.Combine(Part.Folder("031"), "c:", "windows"), true);
+            Assert.Contains(@"winmm: playing C:\windows\media\Windows XP Startup.wav (format 1, 1 channel(s), 8000 Hz, 8 bit, 800 data bytes", output);
+        }
+
+        [Fact]
+        public void P046_SampleTableOrderedByDescription()
+        {
+            Assert.Contains("2\tBolt\n4\tGear\n5\tNut\n3\tSprocket\n1\tWidget\n", Part.Run("046", "\n"));
+        }
+
+        static string Xdotool(string arguments)
+        {
+            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var xdotool = Process.Start(info))
+            {
+                string output = xdotool.StandardOutput.ReadToEnd();
+                xdotool.WaitForExit();
+                return output;
+            }
+        }
+    }
+}
