@@ -1,7 +1,6 @@
-/* Stands in for Windows' winmm.dll: sndPlaySoundA reads the WAVE file it is given (a drive path such as
-   C:\x.wav means the folder "c:" in the working directory, as the run script lays it out) and reports
-   it instead of playing it; it returns TRUE, or FALSE when the file is no WAVE file it can read. */
-#include <ctype.h>
+/* Stands in for Windows' winmm.dll: sndPlaySoundA reads the WAVE file it is given (the run script's
+   path stand-in turns C:\x.wav into c:/x.wav in the working directory) and reports it instead of
+   playing it; it returns TRUE, or FALSE when the file is no WAVE file it can read. */
 #include <stdio.h>
 #include <string.h>
 
@@ -15,20 +14,10 @@ static unsigned le(const unsigned char *p, int n)
 
 int sndPlaySoundA(const char *pszSound, unsigned fuSound)
 {
-	char path[4096];
 	unsigned char head[12], chunk[8], fmt[16] = {0};
 	unsigned size, data = 0;
-	size_t i;
-	FILE *f;
+	FILE *f = fopen(pszSound, "rb");
 
-	if (!pszSound || strlen(pszSound) >= sizeof path)
-		return 0;
-	for (i = 0; (path[i] = pszSound[i]) != 0; i++)
-		if (path[i] == '\\')
-			path[i] = '/';
-	if (isalpha((unsigned char)path[0]) && path[1] == ':')
-		path[0] = tolower((unsigned char)path[0]);
-	f = fopen(path, "rb");
 	if (!f || fread(head, 1, 12, f) != 12 || memcmp(head, "RIFF", 4) || memcmp(head + 8, "WAVE", 4)) {
 		printf("winmm: cannot play %s\n", pszSound);
 		fflush(stdout);
