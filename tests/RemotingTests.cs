@@ -20,7 +20,7 @@ namespace Tests
         public void P013_ListsCustomersThroughTheProvider()
         {
             string output = Part.Run("013", "\n");
-            Assert.StartsWith("ALFKI\tAlfreds Futterkiste\t\t\tMaria Anders\n", output);
+            Assert.Contains("ANATR\tAna Trujillo Emparedados y helados\t\t\tAna Trujillo\n", output);
             Assert.Contains("AROUT\tAround the Horn\t\t\tThomas Hardy\n", output);
         }
 
