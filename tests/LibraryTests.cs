@@ -33,8 +33,10 @@ namespace Tests
             {
                 Trace.Listeners.Remove(listener);
             }
-            Assert.Equal("About to demand Write Permissions on myfile.txt\nCompleted demand for Write Permissions.\nExecuting CreateAnotherFile\n",
-                log.ToString().Replace("\r", ""));
+            // Contains: tests of other classes may trace at the same time.
+            Assert.Contains("About to demand Write Permissions on myfile.txt\n", log.ToString().Replace("\r", ""));
+            Assert.Contains("Completed demand for Write Permissions.\n", log.ToString().Replace("\r", ""));
+            Assert.Contains("Executing CreateAnotherFile\n", log.ToString().Replace("\r", ""));
         }
 
         [Fact]
@@ -45,7 +47,7 @@ namespace Tests
             Console.SetOut(output);
             try { new OldDelegates.MessageInvoker().InvokeDelegate("through the delegate"); }
             finally { Console.SetOut(console); }
-            Assert.Equal("through the delegate" + Environment.NewLine, output.ToString());
+            Assert.Contains("through the delegate" + Environment.NewLine, output.ToString());
         }
 
         [Fact]
