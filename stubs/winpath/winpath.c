@@ -1,7 +1,7 @@
 /* Stand-in for Windows path handling, preloaded into mono by the run script: a path that holds
- * backslashes or starts with a drive letter ("C:\Plugins", "..\..\sample.xml") reaches the file
- * system with forward slashes and the drive as the folder "c:" (lower case) of the working
- * directory. Mono's MONO_IOMAP maps only FileStream, not File/Directory, so without this the same
+ * backslashes or starts with a drive letter ("C:\Plugins", "..\..\sample.xml", or Mono's full
+ * form "/cwd/C:\Plugins") reaches the file system with forward slashes and the drive as the
+ * folder "c:" (lower case) of the working directory. Mono's MONO_IOMAP maps only FileStream, not File/Directory, so without this the same
  * path names two different files. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -25,8 +25,9 @@ static const char *map(const char *path, char *buf)
 		return path;
 	for (i = 0; i <= n; i++)
 		buf[i] = path[i] == '\\' ? '/' : path[i];
-	if (buf[0] >= 'A' && buf[0] <= 'Z' && buf[1] == ':')
-		buf[0] += 'a' - 'A';
+	for (i = 0; i + 1 < n; i++)
+		if ((i == 0 || buf[i - 1] == '/') && buf[i] >= 'A' && buf[i] <= 'Z' && buf[i + 1] == ':')
+			buf[i] += 'a' - 'A';
 	return buf;
 }
 
