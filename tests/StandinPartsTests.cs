@@ -9,7 +9,14 @@ using Xunit;
 
 namespace Tests
 {
-    // The parts on the COM+, WMI, winmm and Jet OLE DB stand-ins.
+    // The parts on the COM+, WMI, winmm and Jet OLE DB stand-ins; run alone, after the others, so that
+    // no other window test answers 085's message box.
+    [CollectionDefinition("Stand-in parts", DisableParallelization = true)]
+    public class StandinPartsCollection
+    {
+    }
+
+    [Collection("Stand-in parts")]
     public class StandinPartsTests
     {
         [Fact]
