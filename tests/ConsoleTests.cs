@@ -146,6 +146,15 @@ namespace Tests
         }
 
         [Fact]
+        public void P072_EachReadIsPrintedOrCountedAsBlocked()
+        {
+            string[] lines = Part.Run("072", "\n").Replace("\r", "").Split('\n');
+            var counts = System.Text.RegularExpressions.Regex.Match(string.Join("\n", lines), @"Reader Blocks (\d+), Writer Blocks (\d+)");
+            Assert.True(counts.Success);
+            Assert.Equal(200, lines.Count(l => l.Length > 0 && l.All(char.IsDigit)) + int.Parse(counts.Groups[1].Value));
+        }
+
+        [Fact]
         public void P080_AbortsWorkerOnEnter()
         {
             using (var process = Part.Start("080"))
