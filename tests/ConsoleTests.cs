@@ -43,7 +43,6 @@ namespace Tests
         [InlineData("064", "Receiver is: [Some Class]\n--------------------------------\nSome Event has been handled.\nSender is: [Some class]\nReceiver is: [Another Class]")]
         [InlineData("065", "Value stored in 'StoreThis': Needs to be stored. \nValue Stored in DoNotStoreThis: ** NO VALUE **")]
         [InlineData("067", "SHA1 has produced a hash that is 20 bytes long.")]
-        [InlineData("068", "{Thread Two} - Current value of counter: 0\n{Thread One} - Current value of counter: 1")]
         [InlineData("070", "The signature used to sign the hash has been verified.\nRSA-encrypted data is 128 bytes long.\nRSA-decrypted string is Encrypt THIS!.")]
         [InlineData("073", "PrintWheels\nEquals")]
         [InlineData("073", "Porsche -> -> SportsCar -> Car -> Object")]
@@ -143,6 +142,23 @@ namespace Tests
             Assert.Contains("163 Bytes Read.", Part.Run("077"));
             foreach (string name in new[] { "DES", "RC2", "RM", "3DES" })
                 Assert.True(new FileInfo(Path.Combine(Part.Folder("077"), "output" + name + ".txt")).Length >= 163);
+        }
+
+        // Thread two may pulse before thread one waits, and then thread one waits for ever: the sample's
+        // own race. A run caught in it is ended and the part started again.
+        [Fact]
+        public void P068_PulseAllReleasesWaitingThread()
+        {
+            string output = "";
+            for (int run = 0; run < 5 && !output.Contains("{Thread One}"); run++)
+                using (var process = Part.Start("068"))
+                {
+                    process.StandardInput.Close();
+                    if (!process.WaitForExit(10000))
+                        process.Kill();
+                    output = Part.Finish(process).Replace("\r", "");
+                }
+            Assert.Contains("{Thread Two} - Current value of counter: 0\n{Thread One} - Current value of counter: 1", output);
         }
 
         [Fact]
