@@ -26,13 +26,13 @@ namespace Tests
             {
                 string box = "", window = "";
                 for (int i = 0; i < 150 && window == "" && !process.HasExited; i++, Thread.Sleep(200))
-                    window = Xdotool("search --name '^Event Subscriber$'").Trim();
+                    window = WindowTests.Xdotool("search --name '^Event Subscriber$'").Trim();
                 if (window != "")
                 {
                     Thread.Sleep(500);
-                    Xdotool("key --window " + window + " ctrl+c");
+                    WindowTests.Xdotool("key --window " + window + " ctrl+c");
                     box = Clipboard.GetText();
-                    Xdotool("key --window " + window + " Return");
+                    WindowTests.Xdotool("key --window " + window + " Return");
                 }
                 string output = Part.Finish(process);
                 Assert.Contains("Value obtained from SPMGetter: Hello World", output);
@@ -81,17 +81,6 @@ namespace Tests
         public void P046_SampleTableOrderedByDescription()
         {
             Assert.Contains("2\tBolt\n4\tGear\n5\tNut\n3\tSprocket\n1\tWidget\n", Part.Run("046", "\n"));
-        }
-
-        static string Xdotool(string arguments)
-        {
-            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (var xdotool = Process.Start(info))
-            {
-                string output = xdotool.StandardOutput.ReadToEnd();
-                xdotool.WaitForExit();
-                return output;
-            }
         }
     }
 }

@@ -9,15 +9,20 @@ namespace Tests
     // The window parts, under the X display that .ci/run starts (Xvfb), driven with xdotool.
     public class WindowTests
     {
-        static string[] Windows(string name)
+        internal static string Xdotool(string arguments)
         {
-            var info = new ProcessStartInfo("xdotool", "search --name '" + name + "'") { UseShellExecute = false, RedirectStandardOutput = true };
+            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (var xdotool = Process.Start(info))
             {
                 string output = xdotool.StandardOutput.ReadToEnd();
                 xdotool.WaitForExit();
-                return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                return output;
             }
+        }
+
+        static string[] Windows(string name)
+        {
+            return Xdotool("search --name '" + name + "'").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         static string[] WaitFor(string name)
@@ -51,7 +56,7 @@ namespace Tests
                 for (int i = 0; i < 100 && !process.HasExited; i++, Thread.Sleep(200))
                     foreach (string button in Windows("^OK$"))
                     {
-                        Process.Start("xdotool", "key --window " + button + " Return").WaitForExit();
+                        Xdotool("key --window " + button + " Return");
                         boxes++;
                         Thread.Sleep(500);
                     }
