@@ -1,3 +1,4 @@
+using System.Data;
 using CALDEMEX.LorveNix.RemoteDataProvider;
 using Xunit;
 
@@ -34,6 +35,16 @@ namespace Tests
             Assert.Equal("Ana Trujillo", command.ExecuteScalar());
             command.CommandText = "UPDATE Customers SET ContactTitle = ContactTitle WHERE CustomerID IN ('ANATR', 'ANTON', 'NOONE')";
             Assert.Equal(2, command.ExecuteNonQuery());
+        }
+
+        [Fact]
+        public void P076_DataAdapterFillsADataSet()
+        {
+            var adapter = new RDPDataAdapter();
+            adapter.SelectCommand = new RDPCommand("SELECT EmployeeID, LastName FROM Employees", new RDPConnection(DataService));
+            var data = new DataSet();
+            Assert.Equal(5, adapter.Fill(data));
+            Assert.Equal("Fuller", data.Tables[0].Select("EmployeeID = 2")[0]["LastName"]);
         }
     }
 }

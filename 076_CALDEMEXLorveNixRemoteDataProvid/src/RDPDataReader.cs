@@ -114,7 +114,7 @@ namespace CALDEMEX.LorveNix.RemoteDataProvider
 
 		public Type GetFieldType(int i)
 		{
-			return resultSet.Rows[currentPosition][i].GetType();
+			return resultSet.Columns[i].DataType;
 		} 
 
 		public decimal GetDecimal(int i)
@@ -124,7 +124,7 @@ namespace CALDEMEX.LorveNix.RemoteDataProvider
 
 		public int GetValues(object[] values)
 		{
-			throw new NotSupportedException();
+			int count = Math.Min(values.Length, resultSet.Columns.Count); Array.Copy(resultSet.Rows[currentPosition].ItemArray, values, count); return count;
 		}
 
 		public string GetName(int i)

@@ -147,11 +147,12 @@ namespace SqlServer
 			w.Write(old);
 		}
 
-		static void Done(BinaryWriter w, byte token, int status, long count)
+		// A DONE token; command 0xC1 names a SELECT, whose count SqlClient takes for no rows affected.
+		static void Done(BinaryWriter w, byte token, int status, long count, int command = 0)
 		{
 			w.Write(token);
 			w.Write((ushort)status);
-			w.Write((ushort)0);
+			w.Write((ushort)command);
 			w.Write(count);
 		}
 
@@ -257,7 +258,7 @@ namespace SqlServer
 			throw new NotSupportedException("Parameter type 0x" + t.ToString("X2") + " is not supported");
 		}
 
-		// Runs the SQL; each result set goes out as column metadata, rows and a DONE with its count.
+		// Runs the SQL; each result set goes out as column metadata, rows and a DONE with its count and SELECT.
 		static void Execute(BinaryWriter w, string sql, List<SqliteParameter> pars, bool rpc)
 		{
 			byte more = rpc ? (byte)0xFF : (byte)0xFD;
@@ -271,9 +272,11 @@ namespace SqlServer
 						cmd.Parameters.AddRange(pars.ToArray());
 						using (SqliteDataReader r = cmd.ExecuteReader())
 						{
-							do if (r.FieldCount > 0) Done(w, more, 0x11, Result(w, r));
+							bool query = false;
+							do if (r.FieldCount > 0) { Done(w, more, 0x11, Result(w, r), 0xC1); query = true; }
 							while (r.NextResult());
-							if (r.RecordsAffected >= 0) Done(w, more, 0x11, r.RecordsAffected);
+							// SQLite counts 0 rows changed by a query; SQL Server sends no count for it
+							if (r.RecordsAffected > 0 || !query && r.RecordsAffected == 0) Done(w, more, 0x11, r.RecordsAffected);
 						}
 					}
 				}
