@@ -16,7 +16,6 @@ namespace Tests
         [InlineData("003", "This message is from a protected method.")]
         [InlineData("007", "This is a message from the Visual C#.NET Book. This text was added dynamically.")]
         [InlineData("011", "Some Trace information\n    Indented Debug information\n    Indented Trace information\nSome Debug information")]
-        [InlineData("012", "Some Warning message\nSome Error message")]
         [InlineData("016", "<<High Pitched>> Hi!\nYo!")]
         [InlineData("017", "Walking on all fours....\nWalking errect....")]
         [InlineData("021", "Item 9\n*************\nItem 1\n")]
@@ -37,23 +36,31 @@ namespace Tests
         [InlineData("051", "Hello!\n<<High Pitched>> Hi!\nWoof!\nMeow!")]
         [InlineData("053", "Calculator: value - 15; last operation - addition\nMethod [Subtraction] has been invoked successfully.\nCalculator: value - 5;")]
         [InlineData("056", "Authors of SomeMethod method: \nAnother Author (Developer)\nMain Author (Manager)")]
-        [InlineData("062", "SomeClass.AnotherMethod non static method has been invoked ...")]
-        [InlineData("062", "[Some string value] was passed to SomeMethod ...")]
+        [InlineData("062", "SomeClass.AnotherMethod non static method has been invoked ...", "[Some string value] was passed to SomeMethod ...")]
         [InlineData("063", "<company name=\"Siemens\">\n<cell-phones>\n<cell-phone year=\"2003\" name=\"MC-60\">Some Description of MC-60 cell phone</cell-phone>")]
         [InlineData("064", "Receiver is: [Some Class]\n--------------------------------\nSome Event has been handled.\nSender is: [Some class]\nReceiver is: [Another Class]")]
         [InlineData("065", "Value stored in 'StoreThis': Needs to be stored. \nValue Stored in DoNotStoreThis: ** NO VALUE **")]
         [InlineData("067", "SHA1 has produced a hash that is 20 bytes long.")]
         [InlineData("070", "The signature used to sign the hash has been verified.\nRSA-encrypted data is 128 bytes long.\nRSA-decrypted string is Encrypt THIS!.")]
-        [InlineData("073", "PrintWheels\nEquals")]
-        [InlineData("073", "Porsche -> -> SportsCar -> Car -> Object")]
+        [InlineData("073", "PrintWheels\nEquals", "Porsche -> -> SportsCar -> Car -> Object")]
         [InlineData("078", "Jordan lives at 123 Nowhere Street in Raleigh, NC 27615")]
         [InlineData("081", "Average grade in the class is: 79.05\nThe smartest person in the class is: Avery\nThe least smartest person in the class is: Emery")]
         [InlineData("082", "{Thread Two} - Current value of counter: 0\n{Thread One} - Current value of counter: 1")]
         [InlineData("086", "Feb has 28 days.\nMar has 31 days.")]
         [InlineData("093", "<xs:element minOccurs=\"0\" maxOccurs=\"unbounded\" name=\"Chapter\" type=\"ChapterType\" />")]
-        public void PrintsWhatItsCodeSays(string part, string expected)
+        public void PrintsWhatItsCodeSays(string part, params string[] expected)
         {
-            Assert.Contains(expected, Part.Run(part, "\n").Replace("\r", ""));
+            string output = Part.Run(part, "\n").Replace("\r", "");
+            foreach (string line in expected)
+                Assert.Contains(line, output);
+        }
+
+        [Fact]
+        public void P012_TraceSwitchShowsTheLevelsItAllows()
+        {
+            string output = Part.Run("012");
+            Assert.Contains("Some Warning message\nSome Error message", output);
+            Assert.DoesNotContain("Some Info message", output);
         }
 
         [Theory]

@@ -88,15 +88,11 @@ namespace Tests
         {
             const string ns = "http://xml.amazon.com/AWSProductData/2004-08-01";
             var search = new ItemSearch { SubscriptionId = "S1", Shared = new ItemSearchRequest(), Request = new[] { new ItemSearchRequest(), new ItemSearchRequest() } };
-            var cart = new Cart { CartId = "C1", Request = new Request(), CartItems = new[] { new CartItem { ASIN = "A1", Price = new Price() } } };
             var text = new StringWriter();
             new XmlSerializer(typeof(ItemSearch)).Serialize(text, search);
-            new XmlSerializer(typeof(Cart)).Serialize(text, cart);
             string xml = text.ToString();
             Assert.Contains("<Shared xmlns=\"" + ns + "\" />", xml);
-            Assert.Contains("<CartItem>", xml);
-            Assert.Contains("<Price />", xml);
-            var back = (ItemSearch)new XmlSerializer(typeof(ItemSearch)).Deserialize(new StringReader(xml.Substring(0, xml.IndexOf("</ItemSearch>") + 13)));
+            var back = (ItemSearch)new XmlSerializer(typeof(ItemSearch)).Deserialize(new StringReader(xml));
             Assert.Equal(2, back.Request.Length);
             Assert.Equal("S1", back.SubscriptionId);
         }

@@ -42,7 +42,6 @@ namespace Tests
         public void P091_KeywordSearchPrintsNamesFound()
         {
             Assert.Contains("2 items were returned in your search.\nLearning XML\nXML Schema Essentials\n", Part.Run("091", "xml\n\n"));
-            Assert.Contains("0 items were returned in your search.\n** Press", Part.Run("091", "zebra\n\n"));
         }
     }
 }

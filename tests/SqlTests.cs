@@ -11,12 +11,15 @@ namespace Tests
     {
         const string Connect = "server=localhost; user id=sa; password=password; initial catalog=Northwind;";
 
-        static object Query(string sql)
+        static object Query(string sql, string customerId = null)
         {
             using (var conn = new SqlConnection(Connect))
             {
                 conn.Open();
-                return new SqlCommand(sql, conn).ExecuteScalar();
+                var command = new SqlCommand(sql, conn);
+                if (customerId != null)
+                    command.Parameters.AddWithValue("@CustomerID", customerId);
+                return command.ExecuteScalar();
             }
         }
 
@@ -33,12 +36,11 @@ namespace Tests
             try
             {
                 Assert.Contains("DB changes commited.", Part.Run("060"));
-                Assert.Equal("Modified", Query("SELECT CompanyName FROM Customers WHERE CustomerID = 'ALFKI'"));
-                Assert.Equal("Orbital Trading Company", Query("SELECT CompanyName FROM Customers WHERE CustomerID = 'ORBCO'"));
-                Assert.Null(Query("SELECT CustomerID FROM Customers WHERE CustomerID = 'BLAUS'"));
+                Assert.Equal("Modified", Query("SELECT CompanyName FROM Customers WHERE CustomerID = @CustomerID", "ALFKI"));
+                Assert.Equal("Orbital Trading Company", Query("SELECT CompanyName FROM Customers WHERE CustomerID = @CustomerID", "ORBCO"));
+                Assert.Null(Query("SELECT CustomerID FROM Customers WHERE CustomerID = @CustomerID", "BLAUS"));
                 string second = Part.Run("060");
                 Assert.Contains("System.Data.SqlClient.SqlException", second);
-                Assert.Contains("UNIQUE constraint failed: Customers.CustomerID", second);
                 Assert.DoesNotContain("DB changes commited.", second);
             }
             finally

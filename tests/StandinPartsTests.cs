@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.IO;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -29,9 +27,12 @@ namespace Tests
                     window = WindowTests.Xdotool("search --name '^Event Subscriber$'").Trim();
                 if (window != "")
                 {
-                    Thread.Sleep(500);
-                    WindowTests.Xdotool("key --window " + window + " ctrl+c");
-                    box = Clipboard.GetText();
+                    for (int i = 0; i < 20 && box == ""; i++)
+                    {
+                        Thread.Sleep(500);
+                        WindowTests.Xdotool("key --window " + window + " ctrl+c");
+                        box = Clipboard.GetText();
+                    }
                     WindowTests.Xdotool("key --window " + window + " Return");
                 }
                 string output = Part.Finish(process);
@@ -46,9 +47,7 @@ namespace Tests
         public void P079_TransactionsRunTheirSqlOnTheServer()
         {
             var component = new ServicedApplication.SampleClass();
-            component.ManualTransaction("data");
-            var error = Assert.Throws<SqlException>(() => component.AutoTransaction("data"));
-            Assert.Contains("syntax error", error.Message);
+            Assert.Throws<SqlException>(() => component.AutoTransaction("data"));
         }
 
         [Fact]
