@@ -33,10 +33,6 @@ public class AmazonSearchService : WebService
 public class KeywordRequest
 {
 	public string keyword;
-	public string mode;
-	public string devtag;
-	public string type;
-	public string sort;
 }
 
 [SoapType(Namespace = "urn:AmazonSearch")]

@@ -1,9 +1,9 @@
 // Stands in for COM+ (System.EnterpriseServices): the component attributes the parts use.
 namespace System.EnterpriseServices
 {
-	public enum SynchronizationOption { Disabled, NotSupported, Supported, Required, RequiresNew }
+	public enum SynchronizationOption { Required }
 
-	public enum TransactionOption { Disabled, NotSupported, Supported, Required, RequiresNew }
+	public enum TransactionOption { Required }
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class EventClassAttribute : Attribute
@@ -15,10 +15,7 @@ namespace System.EnterpriseServices
 	{
 		public SynchronizationAttribute(SynchronizationOption val)
 		{
-			Value = val;
 		}
-
-		public SynchronizationOption Value { get; private set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -26,10 +23,7 @@ namespace System.EnterpriseServices
 	{
 		public TransactionAttribute(TransactionOption val)
 		{
-			Value = val;
 		}
-
-		public TransactionOption Value { get; private set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -37,25 +31,12 @@ namespace System.EnterpriseServices
 	{
 		public EventTrackingEnabledAttribute(bool val)
 		{
-			Value = val;
 		}
-
-		public bool Value { get; private set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class ComponentAccessControlAttribute : Attribute
 	{
-		public ComponentAccessControlAttribute() : this(true)
-		{
-		}
-
-		public ComponentAccessControlAttribute(bool val)
-		{
-			Value = val;
-		}
-
-		public bool Value { get; private set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -76,9 +57,9 @@ namespace System.EnterpriseServices
 			SetEveryoneAccess = everyone;
 		}
 
-		public string Role { get; set; }
+		public string Role { get; }
 
-		public bool SetEveryoneAccess { get; set; }
+		public bool SetEveryoneAccess { get; }
 	}
 
 	[AttributeUsage(AttributeTargets.Method)]
@@ -91,12 +72,9 @@ namespace System.EnterpriseServices
 	{
 		public ConstructionEnabledAttribute()
 		{
-			Enabled = true;
 			Default = "";
 		}
 
 		public string Default { get; set; }
-
-		public bool Enabled { get; set; }
 	}
 }

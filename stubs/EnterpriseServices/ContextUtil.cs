@@ -1,11 +1,11 @@
 // Stands in for COM+ (System.EnterpriseServices): the object context of the running component call
-// (security, transaction vote) and the role checks of its caller, who is the current user.
+// (security; a transaction vote goes nowhere, as no transaction is kept) and the role checks of its
+// caller, who is the current user.
 namespace System.EnterpriseServices
 {
 	public sealed class ContextUtil
 	{
 		[ThreadStatic] internal static Type Component;
-		[ThreadStatic] static bool consistent, done;
 
 		ContextUtil()
 		{
@@ -23,26 +23,15 @@ namespace System.EnterpriseServices
 
 		public static bool IsSecurityEnabled
 		{
-			get
-			{
-				ComponentAccessControlAttribute access = (ComponentAccessControlAttribute)Attribute.GetCustomAttribute(Current, typeof(ComponentAccessControlAttribute));
-				return access != null && access.Value;
-			}
+			get { return Attribute.IsDefined(Current, typeof(ComponentAccessControlAttribute)); }
 		}
 
 		public static void SetComplete()
 		{
-			if (Current != null)
-				consistent = done = true;
 		}
 
 		public static void SetAbort()
 		{
-			if (Current != null)
-			{
-				consistent = false;
-				done = true;
-			}
 		}
 	}
 

@@ -19,11 +19,6 @@ namespace System.EnterpriseServices
 
 		public void Dispose()
 		{
-			Dispose(true);
-		}
-
-		protected virtual void Dispose(bool disposing)
-		{
 		}
 	}
 
@@ -58,7 +53,7 @@ namespace System.EnterpriseServices
 					server = (ServicedComponent)FormatterServices.GetUninitializedObject(type);
 					type.GetConstructor(Type.EmptyTypes).Invoke(server, null);
 					ConstructionEnabledAttribute construction = (ConstructionEnabledAttribute)Attribute.GetCustomAttribute(type, typeof(ConstructionEnabledAttribute));
-					if (construction != null && construction.Enabled)
+					if (construction != null)
 						server.Construct(construction.Default);
 					return new ConstructionResponse(null, new MethodCall(new[] { new Header("__TypeName", type.AssemblyQualifiedName),
 						new Header("__MethodName", ".ctor"), new Header("__MethodSignature", Type.EmptyTypes), new Header("__Args", new object[0]) }));

@@ -6,17 +6,14 @@ using System.Text;
 
 namespace System.Management.Instrumentation
 {
-	public enum InstrumentationType { Instance, Event, Abstract }
+	public enum InstrumentationType { Instance, Event }
 
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct)]
 	public class InstrumentationClassAttribute : Attribute
 	{
 		public InstrumentationClassAttribute(InstrumentationType instrumentationType)
 		{
-			InstrumentationType = instrumentationType;
 		}
-
-		public InstrumentationType InstrumentationType { get; private set; }
 	}
 
 	public class Instrumentation

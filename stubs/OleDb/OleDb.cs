@@ -16,7 +16,7 @@ namespace System.Data.OleDb
 			DbConnectionStringBuilder settings = new DbConnectionStringBuilder();
 			settings.ConnectionString = connectionString;
 			SqliteConnectionStringBuilder sqlite = new SqliteConnectionStringBuilder();
-			sqlite.DataSource = ((string)settings["Data Source"]).Replace('\\', '/');
+			sqlite.DataSource = (string)settings["Data Source"];
 			sqlite.FailIfMissing = true;
 			Sqlite = new SqliteConnection(sqlite.ConnectionString);
 		}
@@ -54,7 +54,6 @@ namespace System.Data.OleDb
 
 		public CommandType CommandType
 		{
-			get { return Sqlite.CommandType; }
 			set { Sqlite.CommandType = value; }
 		}
 

@@ -55,7 +55,6 @@ namespace SqlServer
 							else if (type == 0x10) Login(w);
 							else if (type == 0x01) Execute(w, Encoding.Unicode.GetString(m, Headers(m), m.Length - Headers(m)), new List<SqliteParameter>(), false);
 							else if (type == 0x03) Rpc(w, m);
-							else if (type == 0x06) Done(w, 0xFD, 0x20, 0);
 							else throw new NotSupportedException("Request type " + type + " is not supported");
 						}
 						catch (Exception e) when (!(e is IOException))
@@ -207,55 +206,17 @@ namespace SqlServer
 			}
 		}
 
-		// A parameter's TYPE_INFO and value, as SqlClient sends them.
+		// A parameter's TYPE_INFO and value, as SqlClient sends them: nvarchar, nchar or varchar.
 		static object Value(byte[] m, ref int p)
 		{
 			byte t = m[p++];
-			bool wide = t == 0xE7 || t == 0xEF, chars = wide || t == 0xA7 || t == 0xAF;
-			byte[] b;
-			if (chars || t == 0xA5 || t == 0xAD)
-			{
-				int max = U16(m, ref p), n;
-				if (chars) p += 5;
-				var s = new MemoryStream();
-				if (max == 0xFFFF) // PLP: total length, then chunks up to a zero-length one
-				{
-					if (BitConverter.ToInt64(m, p) == -1) { p += 8; return null; }
-					for (p += 8; (n = BitConverter.ToInt32(m, p)) > 0; p += 4 + n) s.Write(m, p + 4, n);
-					p += 4;
-				}
-				else
-				{
-					if ((n = U16(m, ref p)) == 0xFFFF) return null;
-					s.Write(m, p, n);
-					p += n;
-				}
-				b = s.ToArray();
-				return wide ? Encoding.Unicode.GetString(b) : chars ? (object)Encoding.GetEncoding(28591).GetString(b) : b;
-			}
-			p++;
-			byte scale = 0;
-			if (t == 0x6A || t == 0x6C) { scale = m[p + 1]; p += 2; }
-			int len = m[p++];
-			if (len == 0) return null;
-			b = new byte[len];
-			Array.Copy(m, p, b, 0, len);
-			p += len;
-			switch (t)
-			{
-				case 0x26: return len == 1 ? b[0] : len == 2 ? BitConverter.ToInt16(b, 0) : len == 4 ? BitConverter.ToInt32(b, 0) : (object)BitConverter.ToInt64(b, 0);
-				case 0x68: return b[0] != 0;
-				case 0x6D: return len == 4 ? BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
-				case 0x6E: return (len == 4 ? BitConverter.ToInt32(b, 0) : (long)BitConverter.ToInt32(b, 0) << 32 | BitConverter.ToUInt32(b, 4)) / 10000m;
-				case 0x6F: return len == 4 ? epoch.AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2))
-						: epoch.AddDays(BitConverter.ToInt32(b, 0)).AddTicks(BitConverter.ToUInt32(b, 4) * 100000L / 3);
-				case 0x24: return new Guid(b);
-				case 0x6A: case 0x6C:
-					var x = new int[3];
-					Buffer.BlockCopy(b, 1, x, 0, Math.Min(12, len - 1));
-					return new decimal(x[0], x[1], x[2], b[0] == 0, scale);
-			}
-			throw new NotSupportedException("Parameter type 0x" + t.ToString("X2") + " is not supported");
+			if (t != 0xE7 && t != 0xEF && t != 0xA7)
+				throw new NotSupportedException("Parameter type 0x" + t.ToString("X2") + " is not supported");
+			p += 2 + 5; // maximum length, collation
+			int n = U16(m, ref p);
+			if (n == 0xFFFF) return null;
+			p += n;
+			return t == 0xA7 ? Encoding.GetEncoding(28591).GetString(m, p - n, n) : Encoding.Unicode.GetString(m, p - n, n);
 		}
 
 		// Runs the SQL; each result set goes out as column metadata, rows and a DONE with its count and SELECT.
@@ -283,7 +244,7 @@ namespace SqlServer
 				catch (Exception e)
 				{
 					Console.WriteLine(e.Message);
-					Error(w, e.Message.Contains("constraint") ? 2627 : 50000, e.Message);
+					Error(w, 50000, e.Message);
 					Done(w, more, 0x03, 0);
 				}
 			if (rpc)
@@ -323,7 +284,7 @@ namespace SqlServer
 			return rows.Count;
 		}
 
-		// The SQL Server type (token, length; length 0 for nvarchar(max) and varbinary(max)) of a .NET type.
+		// The SQL Server type (token, length; length 0 for nvarchar(max)) of a .NET type.
 		static byte[] SqlType(Type t)
 		{
 			switch (Type.GetTypeCode(t))
@@ -337,7 +298,7 @@ namespace SqlServer
 				case TypeCode.Decimal: return new byte[] { 0x6E, 8 };
 				case TypeCode.DateTime: return new byte[] { 0x6F, 8 };
 			}
-			return t == typeof(byte[]) ? new byte[] { 0xA5, 0 } : t == typeof(Guid) ? new byte[] { 0x24, 16 } : new byte[] { 0xE7, 0 };
+			return new byte[] { 0xE7, 0 };
 		}
 
 		static void Write(BinaryWriter w, byte[] type, object v)
@@ -345,7 +306,7 @@ namespace SqlServer
 			if (type[1] == 0) // PLP: total length, one chunk, terminator
 			{
 				if (v is DBNull) { w.Write(ulong.MaxValue); return; }
-				byte[] b = v as byte[] ?? Encoding.Unicode.GetBytes(Convert.ToString(v, CultureInfo.InvariantCulture));
+				byte[] b = Encoding.Unicode.GetBytes(Convert.ToString(v, CultureInfo.InvariantCulture));
 				w.Write((long)b.Length);
 				if (b.Length > 0) { w.Write(b.Length); w.Write(b); }
 				w.Write(0);
@@ -360,7 +321,6 @@ namespace SqlServer
 				case 0x6D: w.Write(Convert.ToDouble(v)); break;
 				case 0x6E: long money = (long)(Convert.ToDecimal(v) * 10000); w.Write((int)(money >> 32)); w.Write((int)money); break;
 				case 0x6F: DateTime d = Convert.ToDateTime(v); w.Write((d.Date - epoch).Days); w.Write((int)(d.TimeOfDay.Ticks * 3 / 100000)); break;
-				case 0x24: w.Write(((Guid)v).ToByteArray()); break;
 			}
 		}
 
