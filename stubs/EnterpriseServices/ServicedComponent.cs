@@ -1,6 +1,6 @@
 // Stands in for COM+ (System.EnterpriseServices): ServicedComponent, whose instances are reached through
-// a proxy that keeps the call's context, calls Construct, votes for AutoComplete methods and delivers
-// calls on an EventClass component to each subscriber component implementing the same interface.
+// a proxy that keeps the call's context, calls Construct and delivers calls on an EventClass component to
+// each subscriber component implementing the same interface.
 using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Activation;
@@ -61,15 +61,7 @@ namespace System.EnterpriseServices
 				IMethodCallMessage call = (IMethodCallMessage)msg;
 				if (Attribute.IsDefined(type, typeof(EventClassAttribute)))
 					return Publish(call);
-				IMethodReturnMessage result = (IMethodReturnMessage)RemotingServices.ExecuteMessage(server, call);
-				if (Attribute.IsDefined(call.MethodBase, typeof(AutoCompleteAttribute)))
-				{
-					if (result.Exception == null)
-						ContextUtil.SetComplete();
-					else
-						ContextUtil.SetAbort();
-				}
-				return result;
+				return RemotingServices.ExecuteMessage(server, call);
 			}
 			finally
 			{
