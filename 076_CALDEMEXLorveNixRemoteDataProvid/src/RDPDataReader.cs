@@ -124,7 +124,9 @@ namespace CALDEMEX.LorveNix.RemoteDataProvider
 
 		public int GetValues(object[] values)
 		{
-			int count = Math.Min(values.Length, resultSet.Columns.Count); Array.Copy(resultSet.Rows[currentPosition].ItemArray, values, count); return count;
+			int count = Math.Min(values.Length, resultSet.Columns.Count);
+			Array.Copy(resultSet.Rows[currentPosition].ItemArray, values, count);
+			return count;
 		}
 
 		public string GetName(int i)
