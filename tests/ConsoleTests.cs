@@ -21,6 +21,7 @@ namespace Tests
         [InlineData("021", "Item 9\n*************\nItem 1\n")]
         [InlineData("022", "Item 0\n*************\nItem 8\n")]
         [InlineData("025", "name=\"MC60\" year=\"2000\">\n  <description>Some description</description>")]
+        [InlineData("026", "Count of nodes that match to XPath query: 2", "1. Name: <cell-phone>. Value: Smartphone with a camera.", "2. Name: <cell-phone>. Value: Compact phone with a camera.")]
         [InlineData("027", "Bark.. Bark\nummmmm... I see a bird!\nPlease don't eat me mister cat!")]
         [InlineData("028", "Some Trace information\n    Indented Debug information\n    Indented Trace information\nSome Debug information")]
         [InlineData("029", "This message is from a protected method.")]
@@ -28,6 +29,7 @@ namespace Tests
         [InlineData("032", "Item 6\nItem 8\nItem 9")]
         [InlineData("034", "True\nTrue\nFalse\nFalse")]
         [InlineData("035", "This is a message from the Visual C#.NET Book.")]
+        [InlineData("037", "Name: <companies>; Depth: 0; Attributes count: 0;", "   Name: <company>; Depth: 1; Attributes count: 1;", "         Name: <cell-phone>; Depth: 3; Attributes count: 2;")]
         [InlineData("038", "{Main Thread} Starting the worker thread.\nHello from the worker thread.")]
         [InlineData("042", "*************\nItem 7")]
         [InlineData("043", "Doing something in Class 2.\nExplicitly doing something.\nDoing something in Class 1.")]
@@ -36,6 +38,7 @@ namespace Tests
         [InlineData("051", "Hello!\n<<High Pitched>> Hi!\nWoof!\nMeow!")]
         [InlineData("053", "Calculator: value - 15; last operation - addition\nMethod [Subtraction] has been invoked successfully.\nCalculator: value - 5;")]
         [InlineData("056", "Authors of SomeMethod method: \nAnother Author (Developer)\nMain Author (Manager)")]
+        [InlineData("061", "Table: Chapter", "Relation: BookChapters, Nested: True", "2 Authors Found.", "Book XML Basics\n\tChapter: Elements\n\tChapter: Attributes\nBook Data Sets")]
         [InlineData("062", "SomeClass.AnotherMethod non static method has been invoked ...", "[Some string value] was passed to SomeMethod ...")]
         [InlineData("063", "<company name=\"Siemens\">\n<cell-phones>\n<cell-phone year=\"2003\" name=\"MC-60\">Some Description of MC-60 cell phone</cell-phone>")]
         [InlineData("064", "Receiver is: [Some Class]\n--------------------------------\nSome Event has been handled.\nSender is: [Some class]\nReceiver is: [Another Class]")]
@@ -47,7 +50,9 @@ namespace Tests
         [InlineData("081", "Average grade in the class is: 79.05\nThe smartest person in the class is: Avery\nThe least smartest person in the class is: Emery")]
         [InlineData("082", "{Thread Two} - Current value of counter: 0\n{Thread One} - Current value of counter: 1")]
         [InlineData("086", "Feb has 28 days.\nMar has 31 days.")]
+        [InlineData("088", "Book : XML Basics, Written by Ann Smith\n\tChapter : Elements, Pages 12", "---\nBook: Typed Data, Written by Cy Lee\n\tChapter: Annotations, Pages 15\n\tChapter: Relations, Pages 9")]
         [InlineData("093", "<xs:element minOccurs=\"0\" maxOccurs=\"unbounded\" name=\"Chapter\" type=\"ChapterType\" />")]
+        [InlineData("094", "   Node: <company>. Count of attributes: 1.", "         Node: <cell-phone>. Count of attributes: 2.\n            Node: Sturdy phone with Snake. ")]
         public void PrintsWhatItsCodeSays(string part, params string[] expected)
         {
             string output = Part.Run(part, "\n").Replace("\r", "");
@@ -97,6 +102,15 @@ namespace Tests
             Assert.Equal(10, output.Split('\n').Count(l => l.StartsWith("File: c:\\DirectoryMovedHere") && l.EndsWith("exists in Directory: c:\\DirectoryMovedHere")));
             Assert.True(File.Exists(Path.Combine(Part.Folder("039"), "c:", "DirectoryMovedHere", "Test9")));
             Assert.False(Directory.Exists(Path.Combine(Part.Folder("039"), "c:", "InitialDirectory")));
+        }
+
+        [Fact]
+        public void P040_WritesHtmlTable()
+        {
+            string html = Path.Combine(Part.Folder("040"), "..", "..", "sample.html");
+            File.Delete(html);
+            Part.Run("040");
+            Assert.Contains("<tr><td>Siemens</td><td>MC-60</td><td>2003</td><td>Compact phone with a camera</td></tr>", File.ReadAllText(html));
         }
 
         [Fact]
