@@ -165,21 +165,20 @@ namespace Tests
                 Assert.True(new FileInfo(Path.Combine(Part.Folder("077"), "output" + name + ".txt")).Length >= 163);
         }
 
-        // Thread two may pulse before thread one waits, and then thread one waits for ever: the sample's
-        // own race. A run caught in it is ended and the part started again.
+        // Thread two may pulse before thread one waits; thread one must still go on and the part end, in every run.
         [Fact]
         public void P068_PulseAllReleasesWaitingThread()
         {
-            string output = "";
-            for (int run = 0; run < 5 && !output.Contains("{Thread One}"); run++)
+            for (int run = 0; run < 20; run++)
                 using (var process = Part.Start("068"))
                 {
                     process.StandardInput.Close();
-                    if (!process.WaitForExit(10000))
+                    bool ended = process.WaitForExit(10000);
+                    if (!ended)
                         process.Kill();
-                    output = Part.Finish(process).Replace("\r", "");
+                    Assert.Contains("{Thread Two} - Current value of counter: 0\n{Thread One} - Current value of counter: 1", Part.Finish(process).Replace("\r", ""));
+                    Assert.True(ended);
                 }
-            Assert.Contains("{Thread Two} - Current value of counter: 0\n{Thread One} - Current value of counter: 1", output);
         }
 
         [Fact]
@@ -220,20 +219,24 @@ namespace Tests
         public void P066_MovesImportedFilesToArchive()
         {
             string folder = Path.Combine(Part.Folder("066"), "c:");
-            string archived = Path.Combine(folder, "archive", "dropped.txt");
+            string archived = Path.Combine(folder, "archive", "dropped.txt"), movedIn = Path.Combine(folder, "archive", "moved.txt");
             File.Delete(archived);
+            File.Delete(movedIn);
             using (var process = Part.Start("066"))
             {
                 for (int i = 0; i < 50 && !Directory.Exists(Path.Combine(folder, "import")); i++)
                     Thread.Sleep(200);
                 Thread.Sleep(1000);
                 File.WriteAllText(Path.Combine(folder, "import", "dropped.txt"), "to archive");
-                for (int i = 0; i < 100 && !File.Exists(archived); i++)
+                File.WriteAllText(Path.Combine(folder, "moved.txt"), "moved in");
+                File.Move(Path.Combine(folder, "moved.txt"), Path.Combine(folder, "import", "moved.txt"));
+                for (int i = 0; i < 100 && !(File.Exists(archived) && File.Exists(movedIn)); i++)
                     Thread.Sleep(200);
                 process.StandardInput.WriteLine();
                 Assert.Contains("Moving c:\\import/dropped.txt to the archive directory.", Part.Finish(process));
             }
             Assert.Equal("to archive", File.ReadAllText(archived));
+            Assert.Equal("moved in", File.ReadAllText(movedIn));
         }
     }
 }

@@ -33,6 +33,8 @@ namespace Tests
             RDPCommand command = conn.CreateCommand();
             command.CommandText = "SELECT ContactName FROM Customers WHERE CustomerID = 'ANATR'";
             Assert.Equal("Ana Trujillo", command.ExecuteScalar());
+            command.CommandText = "SELECT ContactName FROM Customers WHERE CustomerID = 'NOONE'";
+            Assert.Null(command.ExecuteScalar());
             command.CommandText = "UPDATE Customers SET ContactTitle = ContactTitle WHERE CustomerID IN ('ANATR', 'ANTON', 'NOONE')";
             Assert.Equal(2, command.ExecuteNonQuery());
         }
@@ -42,6 +44,7 @@ namespace Tests
         {
             var adapter = new RDPDataAdapter();
             adapter.SelectCommand = new RDPCommand("SELECT EmployeeID, LastName FROM Employees", new RDPConnection(DataService));
+            Assert.Equal("System.String", ((IDbCommand)adapter.SelectCommand).ExecuteReader().GetDataTypeName(1));
             var data = new DataSet();
             Assert.Equal(5, adapter.Fill(data));
             Assert.Equal("Fuller", data.Tables[0].Select("EmployeeID = 2")[0]["LastName"]);

@@ -64,6 +64,19 @@ namespace CALDEMEX.RenneNex.Chapter7
         }
     }
 
+    /// <summary>
+    /// Lets a file name only the types of this program, so one that names any other type is refused.
+    /// </summary>
+    public class LocalTypesBinder : SerializationBinder
+    {
+        public override Type BindToType( string assemblyName, string typeName )
+        {
+            if ( assemblyName != typeof(LocalTypesBinder).Assembly.FullName )
+                throw new SerializationException( "Not a type of this program: " + typeName );
+            return typeof(LocalTypesBinder).Assembly.GetType( typeName, true );
+        }
+    }
+
     public class GenericBinarySerializer
     {
         protected GenericBinarySerializer()
@@ -113,6 +126,7 @@ namespace CALDEMEX.RenneNex.Chapter7
         {
             object returnValue = null;
             BinaryFormatter deserializer = new BinaryFormatter();
+            deserializer.Binder = new LocalTypesBinder();
             
             using( FileStream fs = new FileStream( filename, FileMode.Open ) )
             {

@@ -64,6 +64,8 @@ namespace CALDEMEX.RenneNex.Chapter7
 										 NotifyFilters.LastAccess |
 										 NotifyFilters.Security;
 				m_watcher.Changed += new FileSystemEventHandler( OnChanged );
+				m_watcher.Created += new FileSystemEventHandler( OnChanged );
+				m_watcher.Renamed += new RenamedEventHandler( OnChanged );
 				m_watcher.EnableRaisingEvents = true;
 			}
 		}

@@ -13,6 +13,7 @@ namespace MonitorPulseClass
 	public class MonitorPulseClass	
 	{
 		protected ClassCounter m_protectedResource = new ClassCounter();
+		protected bool m_pulsed = false;
 	   
 		protected void ThreadOneMethod()
 		{
@@ -21,7 +22,8 @@ namespace MonitorPulseClass
 			Monitor.Enter(m_protectedResource);
 			try 
 			{
-				Monitor.Wait(m_protectedResource);
+				while (!m_pulsed)
+					Monitor.Wait(m_protectedResource);
                
 				m_protectedResource.Increment();
 				iValue = m_protectedResource.Counter; 
@@ -45,6 +47,7 @@ namespace MonitorPulseClass
 
 				Console.WriteLine("{Thread Two} - Current value of counter: " + iValue.ToString());
                
+				m_pulsed = true;
 				Monitor.PulseAll(m_protectedResource);					
 			}
 			finally

@@ -83,7 +83,7 @@ namespace CALDEMEX.LorveNix.RemoteDataProvider
 			DataHost proxy = new DataHost();
 			proxy.Url = connection.ConnectionString;
 			DataSet data = proxy.ExecuteDataSet(cmdText, out rowsAffected);
-			return data.Tables[0].Rows[0][0];
+			return data.Tables[0].Rows.Count == 0 ? null : data.Tables[0].Rows[0][0];
 		}
 
 		public int ExecuteNonQuery()

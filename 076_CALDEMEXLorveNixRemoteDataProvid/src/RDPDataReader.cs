@@ -174,7 +174,7 @@ namespace CALDEMEX.LorveNix.RemoteDataProvider
 
 		public string GetDataTypeName(int i)
 		{
-			return resultSet.Rows[currentPosition][i].GetType().ToString();
+			return resultSet.Columns[i].DataType.ToString();
 		}
 
 		public float GetFloat(int i)

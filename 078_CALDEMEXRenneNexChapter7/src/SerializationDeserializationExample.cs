@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml;
 using System.Xml.Serialization;
@@ -142,6 +143,19 @@ namespace CALDEMEX.RenneNex.Chapter7
 		}
 	}
 
+	/// <summary>
+	/// Lets a file name only the types of this program, so one that names any other type is refused.
+	/// </summary>
+	public class LocalTypesBinder : SerializationBinder
+	{
+		public override Type BindToType(string assemblyName, string typeName)
+		{
+			if (assemblyName != typeof(LocalTypesBinder).Assembly.FullName)
+				throw new SerializationException("Not a type of this program: " + typeName);
+			return typeof(LocalTypesBinder).Assembly.GetType(typeName, true);
+		}
+	}
+
 	public class GenericBinarySerializer
 	{
 		protected GenericBinarySerializer() {}
@@ -159,6 +173,7 @@ namespace CALDEMEX.RenneNex.Chapter7
 		{
 			object value = null;
 			BinaryFormatter formatter = new BinaryFormatter();
+			formatter.Binder = new LocalTypesBinder();
 			using (FileStream fs = new FileStream(filename, FileMode.Open))
 			{
 				value=formatter.Deserialize(fs);

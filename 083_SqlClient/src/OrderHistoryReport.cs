@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -9,7 +10,7 @@ namespace SqlClient
 		[STAThread]
 		static void Main(string[] args)
 		{
-			SqlConnection conn = new SqlConnection("Server=localhost; Initial Catalog=Northwind; User ID=sa; Password=password;");
+			SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["Northwind"].ConnectionString);
 			conn.Open();			
 			SqlCommand cmd = conn.CreateCommand();
 			cmd.CommandText = "CustOrderHist";

@@ -7,6 +7,7 @@
  */
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Data;
 using System.Web;
@@ -26,12 +27,13 @@ namespace WebFormsBinding {
 			// On postbacks the customer list keeps its items from view state, so the query and
 			// binding setup are skipped.
 			if(!this.Page.IsPostBack) {
-				String connect = "server=localhost; user id=sa; password=password; initial catalog=northwind;";
+				String connect = ConfigurationManager.ConnectionStrings["Northwind"].ConnectionString;
 				SqlConnection conn = new SqlConnection(connect);
 				conn.Open();
 				DataSet dataset = new DataSet();
 				SqlDataAdapter custAdapter = new SqlDataAdapter("SELECT * FROM Customers", conn);
 				custAdapter.Fill(dataset, "Customers");
+				conn.Close();
 				lstCustomers.DataSource = dataset;
 				lstCustomers.DataMember = "Customers";
 				// Each customer is shown by contact name, while SelectedValue carries the
@@ -64,7 +66,7 @@ namespace WebFormsBinding {
 
 		private void lstCustomers_SelectedIndexChanged(object sender, System.EventArgs e) {
 			String sCustomerId = lstCustomers.SelectedValue;
-			String connect = "server=localhost; user id=sa; password=password; initial catalog=northwind;";
+			String connect = ConfigurationManager.ConnectionStrings["Northwind"].ConnectionString;
 			SqlConnection conn = new SqlConnection(connect);
 			conn.Open();
 			SqlDataAdapter adapt = new SqlDataAdapter("SELECT * FROM Orders WHERE CustomerID=@CustomerID", conn);
@@ -72,6 +74,7 @@ namespace WebFormsBinding {
 			adapt.SelectCommand.Parameters.Add("@CustomerID", SqlDbType.NVarChar).Value = sCustomerId;
 			DataSet dataset = new DataSet();
 			adapt.Fill(dataset, "Orders");
+			conn.Close();
 			lstOrders.DataSource = dataset;
 			lstOrders.DataMember = "Orders";
 			lstOrders.DataValueField = "OrderID";
@@ -80,8 +83,9 @@ namespace WebFormsBinding {
 			lstOrders.DataTextField = "OrderDate";
 			// Setting the first order as selected here does not raise
 			// lstOrders_SelectedIndexChanged, so the order lines stay empty until an order is
-			// picked.
-			lstOrders.SelectedIndex = 0;
+			// picked. A customer with no orders leaves the list without a selection.
+			if(dataset.Tables["Orders"].Rows.Count > 0)
+				lstOrders.SelectedIndex = 0;
 			// Removes lines left from an earlier order, because they belong to the previous
 			// customer.
 			lstOrderDetails.Items.Clear();
@@ -90,7 +94,7 @@ namespace WebFormsBinding {
 
 		private void lstOrders_SelectedIndexChanged(object sender, System.EventArgs e) {
 			String sOrderId = lstOrders.SelectedValue;
-			String connect = "server=localhost; user id=sa; password=password; initial catalog=northwind;";
+			String connect = ConfigurationManager.ConnectionStrings["Northwind"].ConnectionString;
 			SqlConnection conn = new SqlConnection(connect);
 			conn.Open();
 			// Joins Products so each line carries a ProductName to display, while ProductID stays
@@ -99,11 +103,13 @@ namespace WebFormsBinding {
 			adapt.SelectCommand.Parameters.Add("@OrderID", SqlDbType.NVarChar).Value = sOrderId;
 			DataSet dataset = new DataSet();
 			adapt.Fill(dataset, "OrderDetails");
+			conn.Close();
 			lstOrderDetails.DataSource = dataset;
 			lstOrderDetails.DataMember = "OrderDetails";
 			lstOrderDetails.DataValueField = "ProductID";
 			lstOrderDetails.DataTextField = "ProductName";
-			lstOrderDetails.SelectedIndex = 0;
+			if(dataset.Tables["OrderDetails"].Rows.Count > 0)
+				lstOrderDetails.SelectedIndex = 0;
 			this.DataBind();
 		}
 	}

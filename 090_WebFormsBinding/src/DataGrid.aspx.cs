@@ -6,6 +6,7 @@
 namespace WebFormsBinding {
 	using System;
 	using System.ComponentModel;
+	using System.Configuration;
 	using System.Data.SqlClient;
 	using System.Data;
 	using System.Web;
@@ -18,12 +19,13 @@ namespace WebFormsBinding {
 		protected System.Web.UI.WebControls.DataGrid dgCustomers;
 
 		private void Page_Load(object sender, System.EventArgs e) {
-			String connect = "server=localhost;user id=sa;password=password;initial catalog=Northwind;";
+			String connect = ConfigurationManager.ConnectionStrings["Northwind"].ConnectionString;
 			SqlConnection conn = new SqlConnection(connect);
 			conn.Open();
 			SqlDataAdapter adapter = new SqlDataAdapter("SELECT * FROM Customers", conn);
 			DataSet dataset = new DataSet();
 			adapter.Fill(dataset, "Customers");
+			conn.Close();
 			// No DataMember is set, so the grid shows the first table in the DataSet, which here
 			// is the only one, Customers.
 			dgCustomers.DataSource = dataset;

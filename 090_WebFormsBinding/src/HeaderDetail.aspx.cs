@@ -7,6 +7,7 @@
 namespace WebFormsBinding {
 	using System;
 	using System.ComponentModel;
+	using System.Configuration;
 	using System.Data.SqlClient;
 	using System.Data;
 	using System.Web;
@@ -25,7 +26,7 @@ namespace WebFormsBinding {
 		}
 
 		private void LoadData() {
-			String connect = "server=localhost; user id=sa; password=password; Initial Catalog=Northwind";
+			String connect = ConfigurationManager.ConnectionStrings["Northwind"].ConnectionString;
 			SqlConnection conn = new SqlConnection(connect);
 			conn.Open();
 			SqlDataAdapter custAdapter = new SqlDataAdapter("SELECT * FROM Customers", conn);
@@ -35,6 +36,7 @@ namespace WebFormsBinding {
 			DataSet ds = new DataSet();
 			custAdapter.Fill(ds, "Customers");
 			ordersAdapter.Fill(ds, "Orders");
+			conn.Close();
 			// The relation creates constraints by default, so adding it throws if a CustomerID
 			// repeats among customers or if an order names a customer that is not in the table.
 			DataRelation dr = new DataRelation("CustOrders", ds.Tables["Customers"].Columns["CustomerID"], ds.Tables["Orders"].Columns["CustomerID"]);

@@ -6,6 +6,7 @@
 namespace WebFormsBinding {
 	using System;
 	using System.ComponentModel;
+	using System.Configuration;
 	using System.Data.SqlClient;
 	using System.Data;
 	using System.Web;
@@ -19,12 +20,13 @@ namespace WebFormsBinding {
 		protected System.Web.UI.WebControls.Repeater rptCustomer;
 		
 		private void Page_Load(object sender, System.EventArgs e) {
-			String connectionString = "server=localhost; user id=sa; password=password; Initial Catalog=Northwind;";
+			String connectionString = ConfigurationManager.ConnectionStrings["Northwind"].ConnectionString;
 			SqlConnection conn = new SqlConnection(connectionString);
 			conn.Open();
 			SqlDataAdapter adapter = new SqlDataAdapter("SELECT * FROM Customers", conn);
 			DataSet dataset = new DataSet();
 			adapter.Fill(dataset, "Customers");
+			conn.Close();
 			// No DataMember is given, so the repeater binds to the DataSet's first table,
 			// Customers.
 			rptCustomer.DataSource = dataset;
