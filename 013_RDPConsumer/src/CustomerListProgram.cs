@@ -19,6 +19,8 @@ namespace RDPConsumer
 			RDPDataReader dr = comm.ExecuteReader(System.Data.CommandBehavior.Default);
 			while (dr.Read())
 				Console.WriteLine("{0}\t{1}\t\t\t{2}", dr.GetString(0), dr.GetString(1), dr.GetString(2));
+			dr.Close();
+			conn.Close();
 			Console.ReadLine();
 		}
 	}

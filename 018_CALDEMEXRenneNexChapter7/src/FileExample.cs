@@ -9,7 +9,7 @@ namespace CALDEMEX.RenneNex.Chapter7 {
             if (File.Exists(path))
                 File.Delete(path);
 
-            File.Create(path);
+            File.Create(path).Close();
             Console.WriteLine("The file was created.");
             Console.ReadLine();
         }

@@ -22,7 +22,7 @@ namespace BitArrayExample
 		{
             for (int i = 0; i < 10; ++i)
             {
-                list[i] = ((i / 2) == 0);
+                list[i] = ((i % 2) == 0);
             }
 
             PrintList(list);

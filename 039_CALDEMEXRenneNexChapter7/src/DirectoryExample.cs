@@ -27,7 +27,7 @@ namespace CALDEMEX.RenneNex.Chapter7
             for (int I = 0; I < 10; I++)
             {
                 string FileName = NewDirectory + "\\Test" + I.ToString();
-                File.Create(FileName);
+                File.Create(FileName).Close();
             }
 
             string[] files = Directory.GetFiles(NewDirectory, "*.*");

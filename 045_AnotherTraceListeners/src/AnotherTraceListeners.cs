@@ -11,7 +11,7 @@ namespace AnotherTraceListeners
         {
             //Create TextWriterListener: 
             FileStream fstream =
-                new FileStream("trace.log", FileMode.OpenOrCreate);
+                new FileStream("trace.log", FileMode.Create);
             TextWriterTraceListener TWTLstream =
                 new TextWriterTraceListener(fstream);
 

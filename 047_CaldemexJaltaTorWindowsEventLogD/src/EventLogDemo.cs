@@ -9,7 +9,7 @@ namespace Caldemex.JaltaTor.WindowsEventLogDemo
         static void Main(string[] args)
         {
             // Create the source, if it does not exist.
-            if (!EventLog.SourceExists("EventLogDemo"))
+            if (!EventLog.SourceExists("EventLogSource"))
             {
                 EventLog.CreateEventSource("EventLogSource", "EventLogDemo");
                 Console.WriteLine("A new event log was created.");

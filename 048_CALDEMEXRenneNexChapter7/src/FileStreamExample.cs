@@ -9,8 +9,9 @@ namespace CALDEMEX.RenneNex.Chapter7 {
         using(FileStream readPut = input.OpenRead()){
           Byte[] read = new Byte[input.Length];
           UTF8Encoding utf8 = new UTF8Encoding(true);
-          while(readPut.Read(read,0,read.Length)>0)
-            Console.WriteLine(utf8.GetString(read));
+          int count;
+          while((count=readPut.Read(read,0,read.Length))>0)
+            Console.WriteLine(utf8.GetString(read,0,count));
         }
       }
     }

@@ -27,6 +27,7 @@ namespace AddressCollection
                 m_state=address.m_state;
                 m_streetAddress1=address.m_streetAddress1;
                 m_streetAddress2=address.m_streetAddress2;
+                m_suite=address.m_suite;
             }
         }
         public CustomAddress() {}

@@ -21,9 +21,10 @@ namespace CacheSample
 		{
 			string Key = "Some data that should be cached.";
 			string Source = "";
-			if (Cache[SOME_DATA_KEY] != null)
+			object cached = Cache[SOME_DATA_KEY];
+			if (cached != null)
 			{
-				Key = Cache[SOME_DATA_KEY].ToString();
+				Key = cached.ToString();
 				Source = "Cache";
 			}
 			else
@@ -39,7 +40,7 @@ namespace CacheSample
 
 			/* This value will expire after 2 minutes 
 			 * of inactivity. */
-			Cache.Insert("dataset", Key, null
+			Cache.Insert("slidingDataset", Key, null
 				, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromMinutes(2));
 		}
 

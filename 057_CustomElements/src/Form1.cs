@@ -209,6 +209,7 @@ namespace CustomElements
 				grBrush = new LinearGradientBrush(backRect,Color.Cyan,Color.White,LinearGradientMode.Horizontal);
 
 			e.Graphics.FillRectangle(grBrush,e.Bounds);
+			grBrush.Dispose();
 
 			e.Graphics.DrawRectangle(SystemPens.WindowText,e.Bounds);
 
@@ -243,6 +244,7 @@ namespace CustomElements
 				grBrush = new LinearGradientBrush(e.Bounds, Color.LightBlue,Color.AntiqueWhite,LinearGradientMode.Horizontal);
 
 			e.Graphics.FillRectangle(grBrush,e.Bounds);
+			grBrush.Dispose();
 
 			Rectangle strRect = e.Bounds;
 

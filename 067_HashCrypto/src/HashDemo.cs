@@ -19,19 +19,19 @@ namespace HashCrypto
 			MACTripleDES myHasher = new MACTripleDES(keyBytes);
 			byte[] hashedBytes = myHasher.ComputeHash(encodedBytes);
 			Console.WriteLine("Phase has been hashed to {0} bytes length.", hashedBytes.Length);
-			Console.WriteLine(Encoding.ASCII.GetString(hashedBytes));
+			Console.WriteLine(BitConverter.ToString(hashedBytes));
 			
 			//SHA1
 			SHA1Managed mySHA1er = new SHA1Managed();
 			byte[] shaedBytes = mySHA1er.ComputeHash(encodedBytes);
 			Console.WriteLine("SHA1 has produced a hash that is {0} bytes long.", shaedBytes.Length);
-			Console.WriteLine(Encoding.ASCII.GetString(shaedBytes));
+			Console.WriteLine(BitConverter.ToString(shaedBytes));
 			
 			//MD5
 			MD5CryptoServiceProvider myMD5er = new MD5CryptoServiceProvider();
 			byte[] md5edBytes = myMD5er.ComputeHash(encodedBytes);
 			Console.WriteLine("MD5 has produced a hash that is {0} bytes long.", md5edBytes.Length);
-			Console.WriteLine(Encoding.ASCII.GetString(md5edBytes));
+			Console.WriteLine(BitConverter.ToString(md5edBytes));
 			
 			Console.ReadLine();
 		}

@@ -28,7 +28,7 @@ namespace PluginTester
                 {
                     Type iface = type.GetInterface("CALDEMEX.LorveNix.Plugins.API.IPlugin");
 
-                    if (iface != null)
+                    if (iface != null && !type.IsAbstract)
                     {
                         IPlugin currPlugin = (IPlugin)currAssembly.CreateInstance(type.FullName);
 

@@ -25,7 +25,7 @@ namespace ReflectionSample
             // find the base type
             // print out the names of the base types
             Type baseType = t.BaseType;
-            Console.Write(t.Name + " ->");
+            Console.Write(t.Name);
             while (baseType != null)
             {
                 Console.Write(" -> " + baseType.Name);

@@ -29,6 +29,7 @@ namespace CALDEMEX.LorveNix.Chapter12.AssemblyIntro {
 			doc = new XmlDocument();
 			doc.XmlResolver = null;
 			doc.Load(s);
+			s.Close();
 		}
 
 		private static XmlDocument doc = null;

@@ -28,6 +28,7 @@ namespace CALDEMEX.RenneNex.Chapter7
 				m_state = address.m_state;
 				m_streetAddress1 = address.m_streetAddress1;
 				m_streetAddress2 = address.m_streetAddress2;
+				m_suite = address.m_suite;
 			}
 		}
 	}
