@@ -174,7 +174,7 @@ namespace CALDEMEX.LorveNix.RemoteDataProvider
 
 		public string GetDataTypeName(int i)
 		{
-			return resultSet.Columns[i].DataType.ToString();
+			return GetFieldType(i).ToString();
 		}
 
 		public float GetFloat(int i)
