@@ -52,10 +52,10 @@ namespace AddressCollection
 
         public virtual int Add(Address value)
         {
-            return InnerList.Add((Object)value);
+            return InnerList.Add(value);
         }
         public Address GetItem(int index) {return (Address)List[index];}
-        public void SetItem(int index,Address value) { List[index]=(Object)value; }
+        public void SetItem(int index,Address value) { List[index]=value; }
 
         [STAThread]
 		static void Main(string[] args)

@@ -105,40 +105,40 @@ namespace CustomElements
 																					this.menuItem4});
 			this.mniFile.OwnerDraw = true;
 			this.mniFile.Text = "File";
-			this.mniFile.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTEst_DrawItem);
-			this.mniFile.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTEst_MeasureItem);
+			this.mniFile.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTest_DrawItem);
+			this.mniFile.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTest_MeasureItem);
 			// 
 			// mniTest
 			// 
 			this.mniTest.Index = 0;
 			this.mniTest.OwnerDraw = true;
 			this.mniTest.Text = "Test";
-			this.mniTest.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTEst_DrawItem);
-			this.mniTest.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTEst_MeasureItem);
+			this.mniTest.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTest_DrawItem);
+			this.mniTest.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTest_MeasureItem);
 			// 
 			// menuItem2
 			// 
 			this.menuItem2.Index = 1;
 			this.menuItem2.OwnerDraw = true;
 			this.menuItem2.Text = "Test2";
-			this.menuItem2.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTEst_DrawItem);
-			this.menuItem2.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTEst_MeasureItem);
+			this.menuItem2.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTest_DrawItem);
+			this.menuItem2.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTest_MeasureItem);
 			// 
 			// menuItem3
 			// 
 			this.menuItem3.Index = 2;
 			this.menuItem3.OwnerDraw = true;
 			this.menuItem3.Text = "Test3";
-			this.menuItem3.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTEst_DrawItem);
-			this.menuItem3.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTEst_MeasureItem);
+			this.menuItem3.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTest_DrawItem);
+			this.menuItem3.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTest_MeasureItem);
 			// 
 			// menuItem4
 			// 
 			this.menuItem4.Index = 3;
 			this.menuItem4.OwnerDraw = true;
 			this.menuItem4.Text = "Test4";
-			this.menuItem4.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTEst_DrawItem);
-			this.menuItem4.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTEst_MeasureItem);
+			this.menuItem4.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTest_DrawItem);
+			this.menuItem4.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTest_MeasureItem);
 			// 
 			// mnuHelp
 			// 
@@ -147,16 +147,16 @@ namespace CustomElements
 																					this.menuItem5});
 			this.mnuHelp.OwnerDraw = true;
 			this.mnuHelp.Text = "Help";
-			this.mnuHelp.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTEst_DrawItem);
-			this.mnuHelp.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTEst_MeasureItem);
+			this.mnuHelp.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTest_DrawItem);
+			this.mnuHelp.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTest_MeasureItem);
 			// 
 			// menuItem5
 			// 
 			this.menuItem5.Index = 0;
 			this.menuItem5.OwnerDraw = true;
 			this.menuItem5.Text = "About";
-			this.menuItem5.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTEst_DrawItem);
-			this.menuItem5.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTEst_MeasureItem);
+			this.menuItem5.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.mniTest_DrawItem);
+			this.menuItem5.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.mniTest_MeasureItem);
 			// 
 			// Form1
 			// 
@@ -222,13 +222,13 @@ namespace CustomElements
 			strRect.Y = strRect.Height / 2 -(int)(sizeF.Height / 2) + e.Bounds.Y;
 			strRect.X = 2;
 
-			e.Graphics.DrawString(sItem,Font,Brushes.Black,(RectangleF)strRect);
+			e.Graphics.DrawString(sItem,Font,Brushes.Black,strRect);
 
 			// Drawn last so the focus rectangle sits on top of the gradient and the text.
 			e.DrawFocusRectangle();
 		}
 
-		private void mniTEst_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+		private void mniTest_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
 		{
 			e.DrawBackground();
 
@@ -251,10 +251,10 @@ namespace CustomElements
 			strRect.Y = e.Bounds.Height / 2 -(int)(sizeF.Height / 2) + e.Bounds.Y;
 			strRect.X = e.Bounds.X + 1;
 
-			e.Graphics.DrawString(sItem,Font,Brushes.Black,(RectangleF)strRect);
+			e.Graphics.DrawString(sItem,Font,Brushes.Black,strRect);
 		}
 
-		private void mniTEst_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e)
+		private void mniTest_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e)
 		{
 			string sItem = ((MenuItem)sender).Text;
 			

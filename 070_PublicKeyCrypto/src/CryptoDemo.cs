@@ -22,12 +22,9 @@ namespace PublicKeyCrypto{
       		// Create the signature for the hashed data.
       		byte[] signature = dsaFormatter.CreateSignature(hash);
 
-      		byte[] fakeSignature = signature;
-      		byte[] fakeHash = hash;
-
       		DSASignatureDeformatter dsaDeformatter = new DSASignatureDeformatter(dsa);
       		dsaDeformatter.SetHashAlgorithm("SHA1");
-      		if(dsaDeformatter.VerifySignature(fakeHash, fakeSignature))
+      		if(dsaDeformatter.VerifySignature(hash, signature))
         		Console.WriteLine("The signature used to sign the hash has been verified.");
       		else
         		Console.WriteLine("The signature used to sign the hash does not match the hash.");

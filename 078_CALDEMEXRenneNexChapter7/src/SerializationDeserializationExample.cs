@@ -133,7 +133,7 @@ namespace CALDEMEX.RenneNex.Chapter7
 			try
 			{
 				XmlSerializer xs = new  XmlSerializer(type);
-				obj = (object)xs.Deserialize(reader);
+				obj = xs.Deserialize(reader);
 			}
 			finally
 			{

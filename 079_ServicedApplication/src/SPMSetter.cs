@@ -21,7 +21,7 @@ namespace ServicedApplication
 			SharedProperty sampleDataProperty = propertyGroup.CreateProperty("TestProperty",out exist2);
 
 			//Set the value
-			sampleDataProperty.Value = (object)strValue;
+			sampleDataProperty.Value = strValue;
 
 		}
 
