@@ -10,11 +10,11 @@ namespace Arrays
 		[STAThread]
 		static void Main(string[] args)
 		{
-			string[][] jagined = new string[3][] { new string[] {"One", "Two", "Three"}, 
-												   new string[] {"One", "Two"}, 
-												   new string[] {"One", "Two", "Three", "Four"}};
+			string[][] jagged = new string[3][] { new string[] {"One", "Two", "Three"}, 
+												  new string[] {"One", "Two"}, 
+												  new string[] {"One", "Two", "Three", "Four"}};
 
-			string[,] multo = new string [3, 2] {{"One", "Two"}, {"One", "Two"}, {"One", "Two"}};
+			string[,] rectangular = new string [3, 2] {{"One", "Two"}, {"One", "Two"}, {"One", "Two"}};
 		}
 	}
 }

@@ -9,9 +9,9 @@ namespace StackExample
 		protected static Stack list = new Stack();
 		protected static void PrintList(Stack list)
 		{
-			IEnumerator div = list.GetEnumerator();
-			while (div.MoveNext())
-				Console.WriteLine(div.Current);
+			IEnumerator enumerator = list.GetEnumerator();
+			while (enumerator.MoveNext())
+				Console.WriteLine(enumerator.Current);
 		}
 
 

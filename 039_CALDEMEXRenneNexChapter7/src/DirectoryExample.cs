@@ -8,22 +8,22 @@ namespace CALDEMEX.RenneNex.Chapter7
         [STAThread]
         static void Main(string[] args)
         {
-            string StartDirecotry = @"c:\InitialDirectory";
+            string StartDirectory = @"c:\InitialDirectory";
             string NewDirectory = @"c:\DirectoryMovedHere";
 
-            if (Directory.Exists(StartDirecotry))
+            if (Directory.Exists(StartDirectory))
             {
-                Directory.Delete(StartDirecotry, true);
+                Directory.Delete(StartDirectory, true);
             }
 
-            Directory.CreateDirectory(StartDirecotry);
+            Directory.CreateDirectory(StartDirectory);
 
             if (Directory.Exists(NewDirectory))
             {
                 Directory.Delete(NewDirectory, true);
             }
 
-            Directory.Move(StartDirecotry, NewDirectory);
+            Directory.Move(StartDirectory, NewDirectory);
             for (int I = 0; I < 10; I++)
             {
                 string FileName = NewDirectory + "\\Test" + I.ToString();

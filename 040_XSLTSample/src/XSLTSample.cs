@@ -11,12 +11,12 @@ namespace XSLTSample
 		[STAThread()]
 		static void Main(string[] args)
 		{
-			System.Xml.Xsl.XslTransform transfomer = new System.Xml.Xsl.XslTransform();
+			System.Xml.Xsl.XslTransform transformer = new System.Xml.Xsl.XslTransform();
 			System.Xml.XPath.XPathDocument document = new System.Xml.XPath.XPathDocument("../../sample.xml");
 			System.Xml.XmlTextWriter output = new System.Xml.XmlTextWriter("../../sample.html", null);
 
-			transfomer.Load("../../sample.xslt");
-			transfomer.Transform(document, null, output);
+			transformer.Load("../../sample.xslt");
+			transformer.Transform(document, null, output);
 			// Close flushes the buffered writer, so without it sample.html may be left incomplete.
 			output.Close();
 		}

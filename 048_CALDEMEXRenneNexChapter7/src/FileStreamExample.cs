@@ -6,12 +6,12 @@ namespace CALDEMEX.RenneNex.Chapter7 {
     public static void OutputFile(string filePath) {
       FileInfo input = new FileInfo(filePath);
       if (input.Exists) {
-        using(FileStream readPut = input.OpenRead()){
-          Byte[] read = new Byte[input.Length];
+        using(FileStream inputStream = input.OpenRead()){
+          Byte[] buffer = new Byte[input.Length];
           UTF8Encoding utf8 = new UTF8Encoding(true);
           int count;
-          while((count=readPut.Read(read,0,read.Length))>0)
-            Console.WriteLine(utf8.GetString(read,0,count));
+          while((count=inputStream.Read(buffer,0,buffer.Length))>0)
+            Console.WriteLine(utf8.GetString(buffer,0,count));
         }
       }
     }

@@ -19,28 +19,28 @@ namespace CacheSample
 	
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			string Key = "Some data that should be cached.";
+			string Data = "Some data that should be cached.";
 			string Source = "";
 			object cached = Cache[SOME_DATA_KEY];
 			if (cached != null)
 			{
-				Key = cached.ToString();
+				Data = cached.ToString();
 				Source = "Cache";
 			}
 			else
 			{
-				Cache[SOME_DATA_KEY] = Key;
+				Cache[SOME_DATA_KEY] = Data;
 				Source = "Not Cache";
 			}
-			DataCell.InnerText = Key;
+			DataCell.InnerText = Data;
 			SourceCell.InnerText = Source;
 
 			// This value will expire after 5 minutes.
-			Cache.Insert("dataset", Key, null, DateTime.Now.AddMinutes(5), System.Web.Caching.Cache.NoSlidingExpiration);
+			Cache.Insert("dataset", Data, null, DateTime.Now.AddMinutes(5), System.Web.Caching.Cache.NoSlidingExpiration);
 
 			/* This value will expire after 2 minutes 
 			 * of inactivity. */
-			Cache.Insert("slidingDataset", Key, null
+			Cache.Insert("slidingDataset", Data, null
 				, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromMinutes(2));
 		}
 

@@ -63,8 +63,8 @@ namespace Reflection
 
 			int n = 0;
 
-			foreach (ConstructorInfo connstructor in calculator.GetType().GetConstructors()) { 
-				Console.WriteLine($"\t{++n}. {connstructor.Name} (Input parameters: {ParametersList(connstructor.GetParameters())})");
+			foreach (ConstructorInfo constructor in calculator.GetType().GetConstructors()) { 
+				Console.WriteLine($"\t{++n}. {constructor.Name} (Input parameters: {ParametersList(constructor.GetParameters())})");
 			}
 		}
 

@@ -94,12 +94,12 @@ namespace Attributes.CustomAttributes
             SomeInheritedClass someInheritedClass = new SomeInheritedClass();
             
             // Iterate through methods collection...
-            foreach (MethodInfo somMethod in someInheritedClass.GetType().GetMethods())
+            foreach (MethodInfo method in someInheritedClass.GetType().GetMethods())
             {
-            	Console.WriteLine("Authors of " + somMethod.Name + " method: ");
+            	Console.WriteLine("Authors of " + method.Name + " method: ");
             	
             	// Iterate through all attributes in current method
-            	foreach (Attribute attr in somMethod.GetCustomAttributes(true))
+            	foreach (Attribute attr in method.GetCustomAttributes(true))
                 {
             		// If current attribute is AuthorAttribute...
             		AuthorAttribute authorAttribute = attr as AuthorAttribute;

@@ -9,7 +9,7 @@ using System.Xml;
 namespace DOMSample
 {
 	/// <summary>
-	/// Sample usage of the CustomElementFactory and CustomElement classes.
+	/// Sample usage of the CustomFactory and CustomElement classes.
 	/// </summary>
 	public class DOMSample
 	{

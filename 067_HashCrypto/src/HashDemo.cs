@@ -11,10 +11,10 @@ namespace HashCrypto
 		{
 			// Create a string value and encode as a byte array.
 			string val = "The quick brown fox ran over the lazy dog with a 50 horsepower lawnmower. The carnage was horrible.";
-			string _key = "ABCDEFGHIJKLMNOPQRSTUVWX";
+			string key = "ABCDEFGHIJKLMNOPQRSTUVWX";
 
 			byte[] encodedBytes = Encoding.Unicode.GetBytes(val);
-			byte[] keyBytes = Encoding.ASCII.GetBytes(_key);
+			byte[] keyBytes = Encoding.ASCII.GetBytes(key);
 			
 			MACTripleDES myHasher = new MACTripleDES(keyBytes);
 			byte[] hashedBytes = myHasher.ComputeHash(encodedBytes);

@@ -12,7 +12,7 @@ namespace XmlSchemaBuilder {
 			XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(new NameTable());
 			xmlNamespaceManager.AddNamespace("xs", "http://www.w3.org/2001/XMLSchema");
 
-			XmlSchema x = new XmlSchema();
+			XmlSchema schema = new XmlSchema();
 
 			XmlSchemaComplexType authorType = new XmlSchemaComplexType();
 			authorType.Name = "AuthorType";
@@ -28,12 +28,12 @@ namespace XmlSchemaBuilder {
 			age.SchemaTypeName = new XmlQualifiedName("positiveInteger", "http://www.w3.org/2001/XMLSchema");
 			authSequence.Items.Add(age);
 			authorType.Particle = authSequence;
-			x.Items.Add(authorType);
+			schema.Items.Add(authorType);
 
 			// A chapter contains data for each chapter: title and size (page count)
 			XmlSchemaComplexType chapterType = new XmlSchemaComplexType();
 			chapterType.Name = "ChapterType";
-			x.Items.Add(chapterType);
+			schema.Items.Add(chapterType);
 			XmlSchemaSequence chapSequence = new XmlSchemaSequence();
 
 			XmlSchemaElement chapTitle = new XmlSchemaElement();
@@ -60,7 +60,7 @@ namespace XmlSchemaBuilder {
 			chapter.MaxOccursString = "unbounded"; // max occurs is unbounded
 			chaptersSequence.Items.Add(chapter);
 			chaptersType.Particle = chaptersSequence;
-			x.Items.Add(chaptersType);
+			schema.Items.Add(chaptersType);
 
 			// Define Library complex type
 			XmlSchemaComplexType library = new XmlSchemaComplexType();
@@ -75,7 +75,7 @@ namespace XmlSchemaBuilder {
 			book.SchemaTypeName = new XmlQualifiedName("BookType");
 			librarySequence.Items.Add(book);
 
-			x.Items.Add(library);
+			schema.Items.Add(library);
 
 			XmlSchemaComplexType bookType = new XmlSchemaComplexType();
 			bookType.Name = "BookType";
@@ -106,17 +106,17 @@ namespace XmlSchemaBuilder {
 			attPublisher.SchemaTypeName = new XmlQualifiedName("string", "http://www.w3.org/2001/XMLSchema");
 			bookType.Attributes.Add(attPublisher);
 
-			x.Items.Add(bookType); // adding BookType to schema
+			schema.Items.Add(bookType); // adding BookType to schema
 
 			// Declare Library element
 			XmlSchemaElement libraryElement = new XmlSchemaElement();
 			libraryElement.Name = "Library";
 			libraryElement.SchemaTypeName = new XmlQualifiedName("LibraryType");
-			x.Items.Add(libraryElement); // adding Library element to schema
+			schema.Items.Add(libraryElement); // adding Library element to schema
 
-			x.Compile(new ValidationEventHandler(ValidationCallback));
+			schema.Compile(new ValidationEventHandler(ValidationCallback));
 
-			x.Write(Console.Out, xmlNamespaceManager);
+			schema.Write(Console.Out, xmlNamespaceManager);
 			Console.ReadLine();
 		}
 		public static void ValidationCallback(object sender, ValidationEventArgs e) {

@@ -29,14 +29,14 @@ namespace XPathSample {
 		}
 
 		static void DisplayNode(XPathNavigator xpathNavigator, int depth) {
-			string m_padding;
-			m_padding = new string(' ', depth * 3);
+			string padding;
+			padding = new string(' ', depth * 3);
 			//If it's a text node, write out the text value and return.
 			if (xpathNavigator.NodeType == System.Xml.XPath.XPathNodeType.Text) {
-				System.Console.Out.WriteLine(m_padding + "Node: " + xpathNavigator.Value + ". ");
+				System.Console.Out.WriteLine(padding + "Node: " + xpathNavigator.Value + ". ");
 				return;
 			}
-			System.Console.Out.Write(m_padding + "Node: <" + xpathNavigator.Name + ">. ");
+			System.Console.Out.Write(padding + "Node: <" + xpathNavigator.Name + ">. ");
 			if (xpathNavigator.HasAttributes) {
 				int count = 1;
 				xpathNavigator.MoveToFirstAttribute();
