@@ -109,7 +109,7 @@ namespace SqlServer
 
 		static int U16(byte[] m, ref int p) { p += 2; return BitConverter.ToUInt16(m, p - 2); }
 
-		static byte[] B(string s) { return new[] { (byte)s.Length }.Concat(Encoding.Unicode.GetBytes(s)).ToArray(); }
+		static byte[] BVarChar(string s) { return new[] { (byte)s.Length }.Concat(Encoding.Unicode.GetBytes(s)).ToArray(); } // B_VARCHAR: length in characters, then UTF-16 text
 
 		// Options VERSION, ENCRYPTION (2: not supported), INSTOPT, MARS (off), then their data.
 		static void PreLogin(BinaryWriter w)
@@ -125,15 +125,15 @@ namespace SqlServer
 
 		static void Login(BinaryWriter w)
 		{
-			EnvChange(w, 1, B("Northwind"), B("master"));
+			EnvChange(w, 1, BVarChar("Northwind"), BVarChar("master"));
 			EnvChange(w, 7, new byte[] { 5 }.Concat(collation).ToArray(), new byte[] { 0 });
 			const string name = "SQL Server stand-in";
 			w.Write((byte)0xAD);
 			w.Write((ushort)(10 + name.Length * 2));
 			w.Write(new byte[] { 1, 0x74, 0, 0, 4 }); // TDS 7.4
-			w.Write(B(name));
+			w.Write(BVarChar(name));
 			w.Write(new byte[] { 11, 0, 0, 0 });
-			EnvChange(w, 4, B(PacketSize.ToString()), B(PacketSize.ToString()));
+			EnvChange(w, 4, BVarChar(PacketSize.ToString()), BVarChar(PacketSize.ToString()));
 			Done(w, 0xFD, 0, 0);
 		}
 
@@ -157,7 +157,7 @@ namespace SqlServer
 
 		static void Error(BinaryWriter w, int number, string message)
 		{
-			byte[] text = Encoding.Unicode.GetBytes(message), server = B("localhost");
+			byte[] text = Encoding.Unicode.GetBytes(message), server = BVarChar("localhost");
 			w.Write((byte)0xAA);
 			w.Write((ushort)(4 + 1 + 1 + 2 + text.Length + server.Length + 1 + 4));
 			w.Write(number);
@@ -274,7 +274,7 @@ namespace SqlServer
 				if (sql[i][1] > 0) w.Write(sql[i][1]);
 				else w.Write((ushort)0xFFFF); // (max)
 				if (sql[i][0] == 0xE7) w.Write(collation);
-				w.Write(B(r.GetName(i)));
+				w.Write(BVarChar(r.GetName(i)));
 			}
 			foreach (object[] v in rows)
 			{
